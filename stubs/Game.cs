@@ -49,7 +49,7 @@ public class Part
 
 public class PartModule : MonoBehaviour
 {
-    public enum StartState { None, Flying }
+    public enum StartState { Flying }
 
     public Part part;
 
